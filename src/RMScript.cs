@@ -7,7 +7,7 @@ public partial class RMScript : RandomMap
 {
     #region Overrides
 
-    private void PostInitSetup()
+    protected override void PostInitSetup()
     {
         // The coop line also logs the second player's ID; otherwise both lines log the same
         // fields.
